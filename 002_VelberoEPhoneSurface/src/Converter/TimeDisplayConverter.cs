@@ -1,0 +1,50 @@
+namespace Velbero.EPhone.Surface.Converter {
+    using System;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using System.Windows.Media.Animation;
+    using Velbero.EPhone.Library;
+    using Velbero.EPhone.PhoneService;
+    using System.Windows.Data;
+    /// <summary>
+    /// Formats a message time for display: today shows a half-day marker plus "h:m", yesterday
+    /// shows a marker plus "hh:m", anything older shows "yy-M-d".
+    /// </summary>
+    class TimeDisplayConverter : IValueConverter {
+        #region IValueConverter Members
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            if (value is DateTime) {
+                DateTime now = DateTime.Now;
+                // The value is round-tripped through its string form, so parsing follows the
+                // current culture's date format.
+                DateTime Time = DateTime.Parse(value.ToString());
+                string display = "";
+                if (Time.Date == now.Date) {
+                    if (Time.Hour >= 12)
+                        display = "下午 ";
+                    else
+                        display = "上午 ";
+                    return display + Time.ToString("h:m");
+                } else if (Time.Date == now.Date.AddDays(-1)) {
+                    display = "昨天 ";
+                    // Unlike the today branch, the hour here is zero-padded: 9:05 yesterday shows
+                    // as "09:5".
+                    return display + Time.ToString("hh:m");
+                } else {
+                    return Time.ToString("yy-M-d");
+                }
+            } else {
+                // Non-DateTime input is passed through as text; a null value throws here.
+                return value.ToString();
+            }
+        }
+        /// <summary>
+        /// One-way only; the label never writes back.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            return null;
+        }
+        #endregion
+    }
+}
