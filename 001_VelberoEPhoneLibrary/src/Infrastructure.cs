@@ -42,7 +42,13 @@ namespace Velbero.EPhone.Library
     public enum TransitionAnimationType
     {
         Horizontal,
-        Vertical
+        Vertical,
+        // Switches at once, with no slide.
+        None,
+        RightToLeft = Horizontal,
+        FromRightToLeft = Horizontal,
+        NewMain = Vertical,
+        NewSubsidiary = Horizontal
     }
 
 
