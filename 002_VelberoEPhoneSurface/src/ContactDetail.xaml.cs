@@ -44,11 +44,11 @@ namespace Velbero.EPhone.Surface
         {
             // Deletion happens only after confirmation; the listener is notified before the
             // surface is removed, so the list can reload first.
-            ParentView.Confirm("需要删除该联系人吗？", () => {
+            ParentView.Confirm("需要删除该联系人吗？", new OnConfirmOKEventHandler(() => {
                 ParentView.ContactService.Del(DataContext as Contact);
                 if (ContactEditComplate != null) { ContactEditComplate(this, null); }
                 ParentView.RemoveSurface(this);
-            });
+            }));
         }
 
         private void btn_ContactList_Click(object sender, RoutedEventArgs e)

@@ -101,7 +101,7 @@ namespace Velbero.EPhone.Surface
                  ReceviceTime=DateTime.Now,
                   Sender="Me",
                   SendTime=DateTime.Now,
-                   Type=MessageType.SendedMsg};
+                   Type=MessageType.Out};
             this.ParentView.MessageService.Add(newMsg);
             // The screen is removed only in the alert's callback, so it stays visible under the
             // success notice until that notice finishes.

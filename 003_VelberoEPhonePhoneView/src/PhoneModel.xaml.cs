@@ -125,7 +125,7 @@ namespace Velbero.EPhone.PhoneView
 
         public void Confirm(string Message)
         {
-            this.Confirm(Message, delegate { });
+            this.Confirm(Message, new OnConfirmOKEventHandler(delegate { }));
         }
 
         public void Confirm(string Message, OnConfirmOKEventHandler OnConfirm)
