@@ -21,8 +21,8 @@ namespace Velbero.EPhone.Library
 
         /// <summary>
         /// Animates the surface's TranslateTransform from From to To over Durtion. X is used for
-        /// Horizontal and Y for Vertical. Any other AnimationType starts no animation, so
-        /// ComplateEvent never fires. The RenderTransform must already be a TranslateTransform,
+        /// Horizontal and Y for Vertical. Any other AnimationType (None) starts no animation and
+        /// runs ComplateEvent at once. The RenderTransform must already be a TranslateTransform,
         /// because the cast result is used without a check.
         /// </summary>
         public static void PlayLinearAnimation(ISurface surface, TimeSpan Durtion, double From, double To, OnAnimationComplate ComplateEvent)
@@ -51,6 +51,11 @@ namespace Velbero.EPhone.Library
                     translaterender.BeginAnimation(TranslateTransform.YProperty, doubleuseframes);
                     break;
                 default:
+                    // Nothing slides, so the switch is complete now.
+                    if (ComplateEvent != null)
+                    {
+                        ComplateEvent();
+                    }
                     break;
             }
         }
@@ -76,8 +81,8 @@ namespace Velbero.EPhone.Library
                     surface.DisplayControl.RenderTransform = new TranslateTransform(0, to_Y);
                     break;
                 default:
-                    // No transform is installed here, and PlayLinearAnimation also ignores this
-                    // type, so nothing moves.
+                    // No transform is installed here, and PlayLinearAnimation slides nothing for
+                    // this type.
                     to_X = 300;
                     break;
             }
