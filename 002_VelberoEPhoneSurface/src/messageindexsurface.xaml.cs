@@ -52,6 +52,8 @@ namespace Velbero.EPhone.Surface {
         /// </summary>
         private void ListBox_SelectionChanged(object sender, SelectionChangedEventArgs e) {
             ListBox lsb = (ListBox)sender;
+            // Reloads first, so a message sent since this screen loaded is listed too.
+            LoadAllMessage();
             switch (lsb.SelectedIndex) {
                 case 0:
                     ParentView.AddSurface(new WriteSMSSurface(ParentView));
