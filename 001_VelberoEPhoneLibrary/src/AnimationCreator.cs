@@ -166,11 +166,12 @@ namespace Velbero.EPhone.Library
                 doubleuseframes.Completed += (sender, e) => { OnComplate(); };
             }
 
-            // Starting at 0 keeps the element invisible until the first frame. The same timeline
-            // drives X and Y so both axes stay equal.
+            // Starting at 0 keeps the element invisible until the first frame. One clock drives X
+            // and Y so both axes stay equal and Completed is raised once.
             AlertOrConfirmElement.RenderTransform = new ScaleTransform(0, 0);
-            (AlertOrConfirmElement.RenderTransform as ScaleTransform).BeginAnimation(ScaleTransform.ScaleXProperty, doubleuseframes);
-            (AlertOrConfirmElement.RenderTransform as ScaleTransform).BeginAnimation(ScaleTransform.ScaleYProperty, doubleuseframes);
+            AnimationClock clock = doubleuseframes.CreateClock();
+            (AlertOrConfirmElement.RenderTransform as ScaleTransform).ApplyAnimationClock(ScaleTransform.ScaleXProperty, clock);
+            (AlertOrConfirmElement.RenderTransform as ScaleTransform).ApplyAnimationClock(ScaleTransform.ScaleYProperty, clock);
         }
 
         /// <summary>
@@ -194,10 +195,11 @@ namespace Velbero.EPhone.Library
             }
 
             // Resets to full size first so a hide always starts from 1, whatever scale the element
-            // had.
+            // had. One clock drives both axes, so Completed is raised once.
             AlertOrConfirmElement.RenderTransform = new ScaleTransform(1, 1);
-            (AlertOrConfirmElement.RenderTransform as ScaleTransform).BeginAnimation(ScaleTransform.ScaleXProperty, doubleuseframes);
-            (AlertOrConfirmElement.RenderTransform as ScaleTransform).BeginAnimation(ScaleTransform.ScaleYProperty, doubleuseframes);
+            AnimationClock clock = doubleuseframes.CreateClock();
+            (AlertOrConfirmElement.RenderTransform as ScaleTransform).ApplyAnimationClock(ScaleTransform.ScaleXProperty, clock);
+            (AlertOrConfirmElement.RenderTransform as ScaleTransform).ApplyAnimationClock(ScaleTransform.ScaleYProperty, clock);
         }
     }
 }
