@@ -39,15 +39,15 @@ namespace Velbero.EPhone.PhoneView
 
         /// <summary>
         /// Home does not animate or run RemoveSurface; it drops every screen at once and shows a
-        /// fresh standby screen directly.
+        /// fresh standby screen directly, as the only screen on the stack.
         /// </summary>
         private void btn_MainButton_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             this.SurfaceAddHere.Children.Clear();
-            // The new standby screen is never added to childSurface, so after home CurrentSurface
-            // returns null until another screen is pushed.
             this.childSurface.Clear();
-            this.SurfaceAddHere.Children.Add(new StandbySurface(this).DisplayControl);
+            StandbySurface standbySurface = new StandbySurface(this);
+            this.SurfaceAddHere.Children.Add(standbySurface.DisplayControl);
+            this.childSurface.Add(standbySurface);
         }
 
         #endregion
@@ -111,10 +111,10 @@ namespace Velbero.EPhone.PhoneView
             {
                 AnimationCreator.HideAlertWindowAnimation(alertSurface, delegate {
 
-                    // Clearing empties the whole mask, so if two pop-ups are open the first to
-                    // finish also removes the other and collapses the mask.
-                    this.Mask.Children.Clear();
-                    this.Mask.Visibility = Visibility.Collapsed;
+                    // Only this pop-up leaves; the mask stays while another one is open.
+                    this.Mask.Children.Remove(alertSurface);
+                    if (this.Mask.Children.Count == 0)
+                        this.Mask.Visibility = Visibility.Collapsed;
                 });
             };
             this.Mask.Children.Add(alertSurface);
@@ -144,8 +144,9 @@ namespace Velbero.EPhone.PhoneView
                 AnimationCreator.HideAlertWindowAnimation(confirmSurface, delegate
                 {
 
-                    this.Mask.Children.Clear();
-                    this.Mask.Visibility = Visibility.Collapsed;
+                    this.Mask.Children.Remove(confirmSurface);
+                    if (this.Mask.Children.Count == 0)
+                        this.Mask.Visibility = Visibility.Collapsed;
                 });
             };
             this.Mask.Children.Add(confirmSurface);
