@@ -59,12 +59,16 @@ namespace Velbero.EPhone.Surface
 
         #endregion ISurface Members
         /// <summary>
-        /// SelectedItem becomes null when ItemsSource is replaced after clearing, and his.Number
-        /// then throws.
+        /// SelectedItem becomes null when ItemsSource is replaced after clearing; that change is
+        /// skipped.
         /// </summary>
         private void lsb_CallHistory_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             CallHistory his = (sender as ListBox).SelectedItem as CallHistory;
+            if (his == null)
+            {
+                return;
+            }
             CallingSurface callingSurface = new CallingSurface(ParentView,his.Number,CallType.OutputCall);
             // CurrentSurface is removed, which is the enclosing surface rather than this control
             // when it is hosted inside CallIndexSurface.

@@ -24,13 +24,16 @@ namespace Velbero.EPhone.Surface
 
         private void btn_FinishCall_Click(object sender, RoutedEventArgs e)
         {
-            // timer is created on Loaded, so clicking before Loaded would throw on null.
+            // timer is created on Loaded, so clicking before Loaded would throw on null. A stopped
+            // timer means the call has already ended, so a repeat click during the fade is skipped.
+            if (!timer.IsEnabled)
+            {
+                return;
+            }
             timer.Stop();
             // The call is logged before the fade so the duration excludes the 0.3 s animation.
             AddCallHistory();
 
-            // The shared Ending storyboard gains one more Completed handler per click, so repeat
-            // clicks remove the surface more than once.
             Storyboard storyboard = (Storyboard)this.Resources["Ending"];
             storyboard.Completed += delegate(object s, EventArgs ea)
             {

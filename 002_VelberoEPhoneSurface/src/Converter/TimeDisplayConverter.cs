@@ -8,8 +8,8 @@ namespace Velbero.EPhone.Surface.Converter {
     using Velbero.EPhone.PhoneService;
     using System.Windows.Data;
     /// <summary>
-    /// Formats a message time for display: today shows a half-day marker plus "h:m", yesterday
-    /// shows a marker plus "hh:m", anything older shows "yy-M-d".
+    /// Formats a message time for display: today shows a half-day marker plus "h:mm", yesterday
+    /// shows a marker plus the 24-hour "HH:mm", anything older shows "yy-M-d".
     /// </summary>
     class TimeDisplayConverter : IValueConverter {
         #region IValueConverter Members
@@ -25,12 +25,12 @@ namespace Velbero.EPhone.Surface.Converter {
                         display = "下午 ";
                     else
                         display = "上午 ";
-                    return display + Time.ToString("h:m");
+                    return display + Time.ToString("h:mm");
                 } else if (Time.Date == now.Date.AddDays(-1)) {
                     display = "昨天 ";
-                    // Unlike the today branch, the hour here is zero-padded: 9:05 yesterday shows
-                    // as "09:5".
-                    return display + Time.ToString("hh:m");
+                    // Unlike the today branch, the 24-hour clock tells morning from evening: 21:05
+                    // yesterday shows as "21:05".
+                    return display + Time.ToString("HH:mm");
                 } else {
                     return Time.ToString("yy-M-d");
                 }
