@@ -64,30 +64,30 @@ namespace Velbero.EPhone.Library
         /// Slides the surface in toward offset 0. Horizontal starts at 300 on X, and Vertical
         /// starts at 430 on Y.
         /// </summary>
-        public static void ShowAnimation(ISurface surface, TimeSpan AnimationDurtion, OnAnimationComplate ComplateEvent)
+        public static void ShowAnimation(ISurface surface, TimeSpan Durtion, OnAnimationComplate ComplateEvent)
         {
-            double to_X = 0;
-            double to_Y = 0;
+            double from = 0;
+            double to = 0;
             switch (surface.AnimationType)
             {
                 case TransitionAnimationType.Horizontal:
-                    to_X = 300;
+                    from = 300;
                     // Installs a fresh TranslateTransform at (0, 0) so PlayLinearAnimation has a
                     // transform to cast.
-                    surface.DisplayControl.RenderTransform = new TranslateTransform(to_Y, 0);
+                    surface.DisplayControl.RenderTransform = new TranslateTransform(to, 0);
                     break;
                 case TransitionAnimationType.Vertical:
-                    to_X = 430;
-                    surface.DisplayControl.RenderTransform = new TranslateTransform(0, to_Y);
+                    from = 430;
+                    surface.DisplayControl.RenderTransform = new TranslateTransform(0, to);
                     break;
                 default:
                     // No transform is installed here, and PlayLinearAnimation slides nothing for
                     // this type.
-                    to_X = 300;
+                    from = 300;
                     break;
             }
 
-            PlayLinearAnimation(surface, AnimationDurtion, to_X, to_Y, ComplateEvent);
+            PlayLinearAnimation(surface, Durtion, from, to, ComplateEvent);
 
         }
 
@@ -97,28 +97,28 @@ namespace Velbero.EPhone.Library
         /// </summary>
         public static void HideAnimation(ISurface surface, TimeSpan Durtion, OnAnimationComplate ComplateEvent)
         {
-            double from_X = 0;
-            double from_Y = 0;
+            double from = 0;
+            double to = 0;
 
             switch (surface.AnimationType)
             {
                 case TransitionAnimationType.Horizontal:
-                    from_Y = 300;
+                    to = 300;
                     // The transform starts at the end offset, but the animation's first key frame
                     // snaps the value back to 0.
-                    surface.DisplayControl.RenderTransform = new TranslateTransform(from_Y, 0);
+                    surface.DisplayControl.RenderTransform = new TranslateTransform(to, 0);
 
                     break;
                 case TransitionAnimationType.Vertical:
-                    from_Y = 430;
-                    surface.DisplayControl.RenderTransform = new TranslateTransform(0, from_Y);
+                    to = 430;
+                    surface.DisplayControl.RenderTransform = new TranslateTransform(0, to);
                     break;
                 default:
                     // This case installs no transform and starts no animation.
-                    from_Y = 300;
+                    to = 300;
                     break;
             }
-            PlayLinearAnimation(surface, Durtion, from_X, from_Y, ComplateEvent);
+            PlayLinearAnimation(surface, Durtion, from, to, ComplateEvent);
         }
 
         /// <summary>
