@@ -22,21 +22,18 @@ namespace Velbero.EPhone.Library
 
         public List<IEPhonePlugin> LoadAllPlugin()
         {
-            var plugins = GetPlugins();
-            return plugins;
+            return GetPlugins();
         }
 
         private List<IEPhonePlugin> GetPlugins()
         {
             List<IEPhonePlugin> plugins = new List<IEPhonePlugin>();
-            List<string> paths = GetAllDLLFiles();
-            foreach (var path in paths)
+            foreach (var path in GetAllDLLFiles())
             {
                 // An exception from loading a file or reading its types is not caught, so one bad
                 // DLL stops the whole load.
                 Assembly assembly = Assembly.LoadFile(path);
-                List<Type> types = assembly.GetTypes().ToList();
-                foreach (var type in types)
+                foreach (var type in assembly.GetTypes())
                 {
                     // The interface is matched by name, ignoring case, and must be the same Type
                     // as this library's IEPhonePlugin.
