@@ -85,26 +85,23 @@ namespace Velbero.EPhone.Surface
         {
             List<CallHistory> CallHistoryData= ParentView.CallHistoryService.GetAll();
 
-            var FinalData = from his in CallHistoryData
-                            orderby his.Time descending 
-                            group his by his.Number;
+            var NumberGroups = from his in CallHistoryData
+                               orderby his.Time descending 
+                               group his by his.Number;
             // Example: calls to A at 10:00 and 9:00 and to B at 9:30 give rows A 10:00 and B 9:30.
-            List<CallHistory> FinallyData = new List<CallHistory>();
-            CallHistory callhistory;
-            foreach (var his in FinalData)
+            List<CallHistory> LatestCalls = new List<CallHistory>();
+            foreach (var calls in NumberGroups)
             {
-                callhistory = new CallHistory()
+                LatestCalls.Add(new CallHistory()
                 {
-                    Number = his.Key,
-                    Type = his.First().Type,
-                    Duration = his.First().Duration,
-                    Time = his.First().Time,
+                    Number = calls.Key,
+                    Type = calls.First().Type,
+                    Duration = calls.First().Duration,
+                    Time = calls.First().Time,
 
-                };
-
-                FinallyData.Add(callhistory);
+                });
             }
-            lsb_CallHistory.ItemsSource = FinallyData;
+            lsb_CallHistory.ItemsSource = LatestCalls;
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
