@@ -57,8 +57,6 @@ namespace Velbero.EPhone.Surface
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {            
-            // This is overwritten in StartCountCallingTime, which sets the start time again.
-            startCallTime = DateTime.Now;
             lbl_Calling.Content = CallNumber;
             StartCountCallingTime();
         }

@@ -75,7 +75,7 @@ namespace Velbero.EPhone.Surface {
         /// gone.
         /// </summary>
         private void btn_Del_Click(object sender, RoutedEventArgs e) {
-            ParentView.MessageService.Del(DataContext as Message);
+            ParentView.MessageService.Del(MessageData);
             ParentView.RemoveSurface(this);
             if (OnComplate != null) {
                 OnComplate(this, null);

@@ -16,9 +16,7 @@ namespace Velbero.EPhone.Surface.Converter {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             if (value is DateTime) {
                 DateTime now = DateTime.Now;
-                // The value is round-tripped through its string form, so parsing follows the
-                // current culture's date format.
-                DateTime Time = DateTime.Parse(value.ToString());
+                DateTime Time = (DateTime)value;
                 string display = "";
                 if (Time.Date == now.Date) {
                     if (Time.Hour >= 12)
