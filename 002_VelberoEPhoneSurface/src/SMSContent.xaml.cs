@@ -53,7 +53,7 @@ namespace Velbero.EPhone.Surface {
 
         #endregion
 
-        private void btn_BackToInbox_Click(object sender, RoutedEventArgs e) {
+        private void btn_BackToParent_Click(object sender, RoutedEventArgs e) {
             ParentView.RemoveSurface(this);
         }
 
@@ -65,7 +65,7 @@ namespace Velbero.EPhone.Surface {
         /// Forwarding opens a compose screen prefilled with this message's text, then drops this
         /// view so back returns to the list.
         /// </summary>
-        private void btn_Send_Click(object sender, RoutedEventArgs e) {
+        private void btn_Forward_Click(object sender, RoutedEventArgs e) {
             ParentView.AddSurface(new WriteSMSSurface(ParentView, MessageData.MessageContent));
             ParentView.RemoveSurface(this);
         }
