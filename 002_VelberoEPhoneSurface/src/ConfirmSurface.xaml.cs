@@ -9,7 +9,6 @@ namespace Velbero.EPhone.Surface
     public partial class ConfirmSurface : UserControl
     {
         public event EventHandler ConfirmFinish;
-        IPhoneView ParentView;
         OnConfirmOKEventHandler OnOK;
         OnConfirmCancelEventHandler OnCancel;
 
